@@ -90,7 +90,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		/// <summary>
 		/// The anlge at which the shadow is at relative to the chart.
 		/// </summary>
-		[System.ComponentModel.DefaultValue( 45 )]
+		[System.ComponentModel.DefaultValue( 45.0 )]
 		[LocalizedDescription("SR_367")]
 		[System.ComponentModel.NotifyParentProperty(true)]
 		[System.ComponentModel.DesignerSerializationVisibility ( System.ComponentModel.DesignerSerializationVisibility.Visible )]
@@ -216,14 +216,13 @@ namespace Infragistics.UltraChart.Resources.Appearance
                     {
                         Infragistics.UltraChart.Core.Primitives.Ellipse ell = (Infragistics.UltraChart.Core.Primitives.Ellipse) p;
 
-                        // Only the first point is moved; the second is passed through unchanged,
-                        // so whatever the two points mean to Ellipse, the shadow is built from a
-                        // shifted p1 and the original p2.
+                        // Both corners are moved by the offset, so the shadow keeps the size of
+                        // the source ellipse.
                         System.Drawing.Point p1 = ell.p1;
 
                         Infragistics.UltraChart.Core.Primitives.Ellipse de = new Infragistics.UltraChart.Core.Primitives.Ellipse(
                             new System.Drawing.Point(p1.X + shadowDepthX, ell.p1.Y + shadowDepthY),
-                            new System.Drawing.Point(ell.p2.X, ell.p2.Y));
+                            new System.Drawing.Point(ell.p2.X + shadowDepthX, ell.p2.Y + shadowDepthY));
                         de.PE.ElementType = Infragistics.UltraChart.Shared.Styles.PaintElementType.SolidFill;
                         de.PE.FillOpacity = ell.PE.FillOpacity;
                         de.PE.Fill = this.Color;
@@ -285,9 +284,10 @@ namespace Infragistics.UltraChart.Resources.Appearance
                         dpl.PE.ElementType = Infragistics.UltraChart.Shared.Styles.PaintElementType.SolidFill;
                         dpl.PE.FillOpacity = polyline.PE.FillOpacity;
                         dpl.PE.Fill = this.Color;
-                        // A line primitive is drawn by its stroke, so this stroke opacity of 0
-                        // governs whether the shadow line shows at all.
-                        dpl.PE.StrokeOpacity = 0;
+                        // A line primitive is drawn by its stroke, so the shadow line's stroke
+                        // takes the shadow colour and the source line's stroke opacity.
+                        dpl.PE.Stroke = this.Color;
+                        dpl.PE.StrokeOpacity = polyline.PE.StrokeOpacity;
 
                         scene.InsertBefore(dpl, p);
                         i++;

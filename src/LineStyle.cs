@@ -1,0 +1,9 @@
+namespace Infragistics.UltraChart.Shared.Styles
+{
+	/// <summary>
+	/// The style of a line.
+	/// </summary>
+	public class LineStyle
+	{
+	}
+}
