@@ -3,7 +3,6 @@ namespace Infragistics.UltraChart.Resources.Appearance
 	/// <summary>
 	/// A description that is read from the library's string table by its key.
 	/// </summary>
-	[System.AttributeUsage(System.AttributeTargets.All)]
 	public class LocalizedDescriptionAttribute : System.ComponentModel.DescriptionAttribute
 	{
 		#region constructor
