@@ -218,10 +218,8 @@ namespace Infragistics.UltraChart.Resources.Appearance
 
                         // Both corners are moved by the offset, so the shadow keeps the size of
                         // the source ellipse.
-                        System.Drawing.Point p1 = ell.p1;
-
                         Infragistics.UltraChart.Core.Primitives.Ellipse de = new Infragistics.UltraChart.Core.Primitives.Ellipse(
-                            new System.Drawing.Point(p1.X + shadowDepthX, ell.p1.Y + shadowDepthY),
+                            new System.Drawing.Point(ell.p1.X + shadowDepthX, ell.p1.Y + shadowDepthY),
                             new System.Drawing.Point(ell.p2.X + shadowDepthX, ell.p2.Y + shadowDepthY));
                         de.PE.ElementType = Infragistics.UltraChart.Shared.Styles.PaintElementType.SolidFill;
                         de.PE.FillOpacity = ell.PE.FillOpacity;
