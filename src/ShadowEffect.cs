@@ -145,7 +145,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
             // Shadows of stacked bars are gathered here instead of being inserted next to each
             // bar, so they can all go in one block behind the whole stack and never cover a
             // neighbouring segment.
-            Infragistics.UltraChart.Core.Primitives.PrimitiveCollection stackMembers =
+            Infragistics.UltraChart.Core.Primitives.PrimitiveCollection stackShadows =
                 new Infragistics.UltraChart.Core.Primitives.PrimitiveCollection();
 
 
@@ -196,7 +196,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
                         // shadow right behind itself.
                         if (cl != null && cl.Stacked)
                         {
-                            stackMembers.Add(db);
+                            stackShadows.Add(db);
 
                             if (firstStackMember == null)
                                 firstStackMember = box;
@@ -390,9 +390,9 @@ namespace Infragistics.UltraChart.Resources.Appearance
 
             // Runs once after the walk, so all stacked-bar shadows go in together; with no stacked
             // boxes nothing is inserted.
-            if (firstStackMember != null && stackMembers.Count > 0)
+            if (firstStackMember != null && stackShadows.Count > 0)
             {
-                scene.InsertBefore(stackMembers.ToArray(), firstStackMember);
+                scene.InsertBefore(stackShadows.ToArray(), firstStackMember);
             }
 
 
