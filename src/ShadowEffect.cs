@@ -88,7 +88,7 @@ namespace Infragistics.UltraChart.Resources.Appearance
 		#endregion //Color
 		#region Angle
 		/// <summary>
-		/// The anlge at which the shadow is at relative to the chart.
+		/// The angle at which the shadow is at relative to the chart.
 		/// </summary>
 		[System.ComponentModel.DefaultValue( 45.0 )]
 		[LocalizedDescription("SR_367")]
